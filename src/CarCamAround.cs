@@ -52,10 +52,10 @@ public class CarCamAround : MonoBehaviour
         transform.position = Vector3.Lerp(transform.position, position, Time.deltaTime * 10);
  
         // Looks at the target's ground point, so the camera tilts down from its height.
-        var lookRot = target.position;
-        lookRot.y = 0;
+        var lookPoint = target.position;
+        lookPoint.y = 0;
  
-        transform.LookAt (lookRot);
+        transform.LookAt (lookPoint);
     }
     public override void Main() {}
 }
