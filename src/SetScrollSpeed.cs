@@ -14,7 +14,7 @@ public class SetScrollSpeed : MonoBehaviour
     public override void Update ()
     {
         // Timer accumulates without wrapping; flipDirection negates the speed.
-        timer += !flipDirection ? Time.deltaTime * speed : Time.deltaTime * -speed;
+        timer += Time.deltaTime * (flipDirection ? -speed : speed);
 
         // Accessing material creates a per-renderer instance.
         GetComponent<Renderer>().material.SetFloat ("_EnvTimer", timer);
